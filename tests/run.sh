@@ -10,11 +10,9 @@ play() { printf "$1" | timeout 10 script -qec "$bin" /dev/null >"$out"; }
 has() { grep -qF -- "$1" "$out"; }
 ok() { if (($? == 0)); then ((pass++)); else ((fail++)); echo "FAIL: $1"; fi; }
 
-play 'Neo\n3/2\n'
+play 'Neo\n\n1.50\n1,5\n'
 has 'Введите ваш никнейм. . .' && has 'Добро пожаловать в систему У.Т.К.Э.Р., Neo.' && has '4x^2-12x+9=0'
 ok 'the greeting shows the nickname typed and the equation'
-
-play 'Neo\n\n1.50\n1,5\n'
 [[ $(grep -cF -- "$sorry" "$out") == 2 ]] && has "$hint"
 ok 'each wrong answer gets the apology and another try'
 for answer in 3/2 1,5 1.5; do
